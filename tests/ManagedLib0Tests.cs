@@ -18,6 +18,9 @@ public class ManagedLib0Tests
     Assert.Contains("Current Process Id #" + Environment.ProcessId, text);
     Assert.Contains("Add_AB(Int32 a, Int32 b)", text);
     Assert.Matches(@"#1 ManagedLib0\.dll!ManagedLib0\.A\.Add_A\+0x[0-9a-f]+\r?\n#2 ManagedLib0\.dll!ManagedLib0\.AB\.Add_AB\+0x", text);
+    // Call 2 runs a dynamic invoke stub.
+    typeof(AB).GetMethod("Add_AB").Invoke(null, new object[] { 2, 3 });
+    typeof(AB).GetMethod("Add_AB").Invoke(null, new object[] { 2, 3 });
   }
 
   [Fact]

@@ -16,9 +16,9 @@ namespace StackTraceLibrary
       {
         MethodBase method = frame.GetMethod();
         // Method info name
-        builder.Append(method.Name);
+        builder.Append(method?.Name);
         // Get args types and Name
-        var args = method.GetParameters();
+        var args = method?.GetParameters() ?? new ParameterInfo[0];
         builder.Append("(");
         for (int i = 0; i < args.Length; i++)
         {

@@ -17,8 +17,8 @@ namespace MixedStackTraceLibrary
       {
         MethodBase method = frames[i].GetMethod();
         // #frame module!symbol+displacement
-        builder.AppendFormat("#{0} {1}!{2}.{3}+0x{4:x}", i, method.Module.Name,
-          method.DeclaringType.FullName, method.Name, frames[i].GetNativeOffset());
+        builder.AppendFormat("#{0} {1}!{2}.{3}+0x{4:x}", i, method?.Module.Name,
+          method?.DeclaringType?.FullName, method?.Name, frames[i].GetNativeOffset());
         builder.AppendLine();
       }
       Console.WriteLine(builder.ToString());
