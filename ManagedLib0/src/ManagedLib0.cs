@@ -43,9 +43,7 @@ namespace ManagedLib0
         Console.WriteLine("---- StackWalk64 ----");
         StackWalk64Trace.DumpStackTrace();
 
-      string tmp = Win32Imports.ReadLine();
-
-      return a * tmp.Length;
+      return a * Win32Imports.ReadLine().Length;
     }
   }
   
